@@ -2,6 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Collections;                 // for ArrayList
 using System.IO;                          // for FIle,StreamWriter StreamReader
+using System.Net.Sockets;                 // for TcpClient
+using System.Text;                        // for Encoding
 
 
 
@@ -9,6 +11,41 @@ namespace EVVOLIN
 {
     public partial class Form1 : Form
     {
+        string directorym = AppDomain.CurrentDomain.BaseDirectory;   // the program's folder, ending in the separator
+        int eskisatir = -1;
+        int tusaktif;
+        byte[] ethtx9 = new byte[9];
+        byte[] bytes = new byte[1024];
+        int tools;
+
+        public Form1()
+        {
+            InitializeComponent();
+
+            // The group settings are filled from gruplar.txt, since every save rebuilds the file
+            // from the grid.
+            if (File.Exists(directorym + "gruplar.txt"))
+            {
+                foreach (string satir in File.ReadAllLines(directorym + "gruplar.txt"))
+                {
+                    string[] alan = satir.Split(';');
+                    for (int i = 0; i < alan.Length; i++) alan[i] = alan[i].Trim();
+                    dataGridView8.Rows.Add(alan);
+                }
+            }
+
+            // The card list gets a row for each record of the controller; the count is the KAYIT
+            // line of ayarlar.txt.
+            foreach (string satir in File.ReadAllLines(directorym + "ayarlar.txt"))
+            {
+                string[] alan = satir.Split(';');
+                if (alan[0].Trim() == "KAYIT") dataGridView3.Rows.Add(Convert.ToInt32(alan[1].Trim()));
+            }
+
+            // The first screen of the card list is read on the first tick.
+            timer11.Enabled = true;
+        }
+
         /////////////////////////////////////////////////////////////////////           GRUP AYARLARI FONKSİYONLARI
 
 
@@ -388,7 +425,10 @@ namespace EVVOLIN
         {
 
 
-            int mes = this.dataGridView3.FirstDisplayedScrollingRowIndex;
+            // The first row on screen, read from the rows' state: Mono never updates
+            // FirstDisplayedScrollingRowIndex on scrolling. Before the list is first shown no row
+            // is displayed, which counts as row 0.
+            int mes = Math.Max(0, this.dataGridView3.Rows.GetFirstRow(DataGridViewElementStates.Displayed));
 
 
 
@@ -499,6 +539,73 @@ namespace EVVOLIN
                 }
             }
             tusaktif = 0;
+        }
+
+        /// <summary>
+        /// Sends ethtx9 to the controller with this number, whose address and port are its line in
+        /// ayarlar.txt, and reads the answer into bytes until the controller closes the connection.
+        /// bytes starts empty on every call, so without an answer bytes[0] is 0.
+        /// </summary>
+        private void no(int kontrolcu)
+        {
+            bytes = new byte[1024];
+            try
+            {
+                foreach (string satir in File.ReadAllLines(directorym + "ayarlar.txt"))
+                {
+                    string[] alan = satir.Split(';');
+                    if (alan[0].Trim() != Convert.ToString(kontrolcu)) continue;
+                    using (TcpClient tcp = new TcpClient())
+                    {
+                        if (!tcp.ConnectAsync(alan[1].Trim(), Convert.ToInt32(alan[2].Trim())).Wait(2000)) return;
+                        NetworkStream ns = tcp.GetStream();
+                        ns.ReadTimeout = 2000;
+                        ns.Write(ethtx9, 0, 9);
+                        int n = 0, k;
+                        while ((k = ns.Read(bytes, n, bytes.Length - n)) > 0) n += k;
+                    }
+                    return;
+                }
+            }
+            catch (Exception)
+            {
+                // Not reached or no answer in time: the caller sees that bytes[0] is not 49.
+            }
+        }
+
+        /// <summary>
+        /// Reads the card records on screen, from row ilk on, from controller 1 (command 7, the
+        /// row number in bytes 1-2) and writes their fields into the rows. "0" means the
+        /// controller holds no such record; no answer at all ends the pass.
+        /// </summary>
+        private void satirsor(int ilk)
+        {
+            for (int s = ilk; s < ilk + dataGridView3.DisplayedRowCount(true) && s < dataGridView3.RowCount - 1; s++)
+            {
+                ethtx9 = new byte[] { 7, Convert.ToByte(s / 256), Convert.ToByte(s % 256), 0, 0, 0, 0, 0, 9 };
+                ethtx9[7] = Convert.ToByte((ethtx9[0] + ethtx9[1] + ethtx9[2] + ethtx9[3] + ethtx9[4] + ethtx9[5] + ethtx9[6]) % 256);
+
+                no(1);
+
+                if (bytes[0] == 0) break;
+                string kayit = Encoding.UTF8.GetString(bytes).TrimEnd('\0').Trim();
+                if (kayit == "0") continue;
+                string[] alan = kayit.Split(';');
+                for (int k = 0; k < alan.Length && k < dataGridView3.ColumnCount; k++) dataGridView3[k, s].Value = alan[k].Trim();
+            }
+        }
+
+        /// <summary>
+        /// Hides the status text again on the third tick of timer1 and stops the timer.
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            tools++;
+            if (tools >= 3)
+            {
+                toolStripStatusLabel1.Visible = false;
+                timer1.Enabled = false;
+            }
         }
 
         /// <summary>
