@@ -111,9 +111,8 @@ namespace EVVOLIN
 
 
                 grup_tarih_baslama = Convert.ToString(dataGridView8[1, t].Value);
-                // The first row with an empty start column ends the file: later rows are not
-                // written even when they hold data.
-                if (grup_tarih_baslama == "") break;
+                // A row with an empty start column is not written; the rows after it still are.
+                if (grup_tarih_baslama == "") continue;
                 i = grup_tarih_baslama.Length; while (i < 12) { grup_tarih_baslama = grup_tarih_baslama + " "; i++; }
 
                 grup_tarih_bitis = Convert.ToString(dataGridView8[2, t].Value);
@@ -343,8 +342,8 @@ namespace EVVOLIN
 
 
 
-                // Same layout as the save on cell edit: fixed widths, ';' separators, a stop at
-                // the first empty start column, indexes renumbered from 1.
+                // Same layout as the save on cell edit: fixed widths, ';' separators, rows with an
+                // empty start column skipped, indexes renumbered from 1.
                 for (t = 0; t < dataGridView8.RowCount - 1; t++)
                 {
 
@@ -358,7 +357,7 @@ namespace EVVOLIN
 
 
                     grup_tarih_baslama = Convert.ToString(dataGridView8[1, t].Value);
-                    if (grup_tarih_baslama == "") break;
+                    if (grup_tarih_baslama == "") continue;
                     i = grup_tarih_baslama.Length; while (i < 12) { grup_tarih_baslama = grup_tarih_baslama + " "; i++; }
 
                     grup_tarih_bitis = Convert.ToString(dataGridView8[2, t].Value);

@@ -112,7 +112,8 @@ public class Form1Testleri : IDisposable
         g.CurrentCell = g[2, 0];
         g.BeginEdit(true);
         g.EndEdit();
-        Assert.Equal(new[] { "1     ;01.01.26    ;31.12 ;TANIM       ;AD    ;K           ;3     ;P           ;S     ;1           ;0     " },
+        Assert.Equal(new[] { "1     ;01.01.26    ;31.12 ;TANIM       ;AD    ;K           ;3     ;P           ;S     ;1           ;0     ",
+            "3     ;02.02.26    ;      ;            ;      ;            ;      ;            ;      ;            ;      " },
             File.ReadAllLines(klasor + "gruplar.txt"));
     }
 
@@ -122,20 +123,21 @@ public class Form1Testleri : IDisposable
         Ac();
         DataGridView g = Alan<DataGridView>("dataGridView8");
         g.Rows.Add("1", "01.01.26");
-        g.Rows.Add("2", "02.02.26");
+        g.Rows.Add("2", "");
+        g.Rows.Add("3", "02.02.26");
         MethodInfo fareBasildi = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
         System.Drawing.Rectangle r = g.GetCellDisplayRectangle(1, 0, false);
         MouseEventArgs sag = new MouseEventArgs(MouseButtons.Right, 1, r.X + 5, r.Y + 5, 0);
 
         g.CurrentCell = g[1, 0];
         Assert.Equal("SATIR SİL", Cevapla(DialogResult.Cancel, () => fareBasildi.Invoke(g, new object[] { sag })));
-        Assert.Equal(3, g.RowCount);
+        Assert.Equal(4, g.RowCount);
         Assert.Equal(2, File.ReadAllLines(klasor + "gruplar.txt").Length);
 
         g.CurrentCell = g[1, 0];
         Assert.Equal("SATIR SİL", Cevapla(DialogResult.OK, () => fareBasildi.Invoke(g, new object[] { sag })));
-        Assert.Equal(2, g.RowCount);
-        Assert.Equal(new[] { "1     ;02.02.26    ;      ;            ;      ;            ;      ;            ;      ;            ;      " },
+        Assert.Equal(3, g.RowCount);
+        Assert.Equal(new[] { "2     ;02.02.26    ;      ;            ;      ;            ;      ;            ;      ;            ;      " },
             File.ReadAllLines(klasor + "gruplar.txt"));
     }
 
