@@ -172,7 +172,7 @@ namespace EVVOLIN
 
             toolStripProgressBar1.Value = 0;
 
-            int u = 0; string număr = null; bool bulundu = false;
+            int u = 0; string deger = null; bool bulundu = false;
 
 
             for (; u < dataGridView3.RowCount - 1; u++)
@@ -183,7 +183,7 @@ namespace EVVOLIN
                 toolStripProgressBar1.Value = toolStripProgressBar1.Value + 1;
                 if (dataGridView3[3, u].Selected == true)
                 {
-                    număr = Convert.ToString(dataGridView3[3, u].Value);
+                    deger = Convert.ToString(dataGridView3[3, u].Value);
                     bulundu = true;
                     break;
                 }
@@ -201,7 +201,7 @@ namespace EVVOLIN
                 toolStripProgressBar1.Value = toolStripProgressBar1.Value + 1;
                 if (dataGridView3[3, u].Selected == true)
                 {
-                    dataGridView3[3, u].Value = număr;
+                    dataGridView3[3, u].Value = deger;
                 }
             }
         }
@@ -214,7 +214,7 @@ namespace EVVOLIN
 
             toolStripProgressBar1.Value = 0;
 
-            int u = 0; string număr = null; bool bulundu = false;
+            int u = 0; string deger = null; bool bulundu = false;
 
 
             for (; u < dataGridView3.RowCount - 1; u++)
@@ -223,7 +223,7 @@ namespace EVVOLIN
                 toolStripProgressBar1.Value = toolStripProgressBar1.Value + 1;
                 if (dataGridView3[4, u].Selected == true)
                 {
-                    număr = Convert.ToString(dataGridView3[4, u].Value);
+                    deger = Convert.ToString(dataGridView3[4, u].Value);
                     bulundu = true;
                     break;
                 }
@@ -239,7 +239,7 @@ namespace EVVOLIN
                 toolStripProgressBar1.Value = toolStripProgressBar1.Value + 1;
                 if (dataGridView3[4, u].Selected == true)
                 {
-                    dataGridView3[4, u].Value = număr;
+                    dataGridView3[4, u].Value = deger;
                 }
             }
         }
@@ -252,7 +252,7 @@ namespace EVVOLIN
 
             toolStripProgressBar1.Value = 0;
 
-            int u = 0; string număr = null; bool bulundu = false;
+            int u = 0; string deger = null; bool bulundu = false;
 
 
             for (; u < dataGridView3.RowCount - 1; u++)
@@ -261,7 +261,7 @@ namespace EVVOLIN
                 toolStripProgressBar1.Value = toolStripProgressBar1.Value + 1;
                 if (dataGridView3[5, u].Selected == true)
                 {
-                    număr = Convert.ToString(dataGridView3[5, u].Value);
+                    deger = Convert.ToString(dataGridView3[5, u].Value);
                     bulundu = true;
                     break;
                 }
@@ -277,7 +277,7 @@ namespace EVVOLIN
                 toolStripProgressBar1.Value = toolStripProgressBar1.Value + 1;
                 if (dataGridView3[5, u].Selected == true)
                 {
-                    dataGridView3[5, u].Value = număr;
+                    dataGridView3[5, u].Value = deger;
                 }
             }
         }
@@ -458,7 +458,7 @@ namespace EVVOLIN
 
             toolStripProgressBar1.Value = 0;
 
-            int u = 0; string număr = null; bool bulundu = false;
+            int u = 0; string deger = null; bool bulundu = false;
 
 
             for (; u < dataGridView3.RowCount - 1; u++)
@@ -467,7 +467,7 @@ namespace EVVOLIN
                 toolStripProgressBar1.Value = toolStripProgressBar1.Value + 1;
                 if (dataGridView3[19, u].Selected == true)
                 {
-                    număr = Convert.ToString(dataGridView3[19, u].Value);
+                    deger = Convert.ToString(dataGridView3[19, u].Value);
                     bulundu = true;
                     break;
                 }
@@ -483,7 +483,7 @@ namespace EVVOLIN
                 toolStripProgressBar1.Value = toolStripProgressBar1.Value + 1;
                 if (dataGridView3[19, u].Selected == true)
                 {
-                    dataGridView3[19, u].Value = număr;
+                    dataGridView3[19, u].Value = deger;
                 }
             }
         }
