@@ -26,7 +26,7 @@ namespace EVVOLIN
             this.contextMenuStrip1 = new ContextMenuStrip(this.components);
             this.seçiliSatırlarınGRUPKolonunuToolStripMenuItem = new ToolStripMenuItem();
             this.seçiliSatırlarınTARİHKolonunuİlkSeçileneEşitleToolStripMenuItem = new ToolStripMenuItem();
-            this.seçiliSatırlarınKONTURKolonunuİlkSeçileneElitleToolStripMenuItem = new ToolStripMenuItem();
+            this.seçiliSatırlarınKONTURKolonunuİlkSeçileneEşitleToolStripMenuItem = new ToolStripMenuItem();
             this.seçiliSatırlarınANTİPASKolonunuİlkSeçileneEşitleToolStripMenuItem = new ToolStripMenuItem();
             this.button56 = new Button();
             this.statusStrip1 = new StatusStrip();
@@ -166,7 +166,7 @@ namespace EVVOLIN
             this.contextMenuStrip1.Items.AddRange(new ToolStripItem[] {
             this.seçiliSatırlarınGRUPKolonunuToolStripMenuItem,
             this.seçiliSatırlarınTARİHKolonunuİlkSeçileneEşitleToolStripMenuItem,
-            this.seçiliSatırlarınKONTURKolonunuİlkSeçileneElitleToolStripMenuItem,
+            this.seçiliSatırlarınKONTURKolonunuİlkSeçileneEşitleToolStripMenuItem,
             this.seçiliSatırlarınANTİPASKolonunuİlkSeçileneEşitleToolStripMenuItem});
             // 
             // seçiliSatırlarınGRUPKolonunuToolStripMenuItem
@@ -179,10 +179,10 @@ namespace EVVOLIN
             this.seçiliSatırlarınTARİHKolonunuİlkSeçileneEşitleToolStripMenuItem.Text = "Seçili satırların TARİH kolonunu ilk seçilene eşitle";
             this.seçiliSatırlarınTARİHKolonunuİlkSeçileneEşitleToolStripMenuItem.Click += new System.EventHandler(this.seçiliSatırlarınTARİHKolonunuİlkSeçileneEşitleToolStripMenuItem_Click);
             // 
-            // seçiliSatırlarınKONTURKolonunuİlkSeçileneElitleToolStripMenuItem
+            // seçiliSatırlarınKONTURKolonunuİlkSeçileneEşitleToolStripMenuItem
             // 
-            this.seçiliSatırlarınKONTURKolonunuİlkSeçileneElitleToolStripMenuItem.Text = "Seçili satırların KONTUR kolonunu ilk seçilene eşitle";
-            this.seçiliSatırlarınKONTURKolonunuİlkSeçileneElitleToolStripMenuItem.Click += new System.EventHandler(this.seçiliSatırlarınKONTURKolonunuİlkSeçileneElitleToolStripMenuItem_Click);
+            this.seçiliSatırlarınKONTURKolonunuİlkSeçileneEşitleToolStripMenuItem.Text = "Seçili satırların KONTUR kolonunu ilk seçilene eşitle";
+            this.seçiliSatırlarınKONTURKolonunuİlkSeçileneEşitleToolStripMenuItem.Click += new System.EventHandler(this.seçiliSatırlarınKONTURKolonunuİlkSeçileneEşitleToolStripMenuItem_Click);
             // 
             // seçiliSatırlarınANTİPASKolonunuİlkSeçileneEşitleToolStripMenuItem
             // 
@@ -235,7 +235,7 @@ namespace EVVOLIN
         private ContextMenuStrip contextMenuStrip1;
         private ToolStripMenuItem seçiliSatırlarınGRUPKolonunuToolStripMenuItem;
         private ToolStripMenuItem seçiliSatırlarınTARİHKolonunuİlkSeçileneEşitleToolStripMenuItem;
-        private ToolStripMenuItem seçiliSatırlarınKONTURKolonunuİlkSeçileneElitleToolStripMenuItem;
+        private ToolStripMenuItem seçiliSatırlarınKONTURKolonunuİlkSeçileneEşitleToolStripMenuItem;
         private ToolStripMenuItem seçiliSatırlarınANTİPASKolonunuİlkSeçileneEşitleToolStripMenuItem;
         private Button button56;
         private StatusStrip statusStrip1;

@@ -247,7 +247,7 @@ namespace EVVOLIN
         /// <summary>
         /// Same copy-down as above, for column 5.
         /// </summary>
-        private void seçiliSatırlarınKONTURKolonunuİlkSeçileneElitleToolStripMenuItem_Click(object sender, EventArgs e)
+        private void seçiliSatırlarınKONTURKolonunuİlkSeçileneEşitleToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
             toolStripProgressBar1.Value = 0;
