@@ -427,17 +427,17 @@ namespace EVVOLIN
             // The first row on screen, read from the rows' state: Mono never updates
             // FirstDisplayedScrollingRowIndex on scrolling. Before the list is first shown no row
             // is displayed, which counts as row 0.
-            int mes = Math.Max(0, this.dataGridView3.Rows.GetFirstRow(DataGridViewElementStates.Displayed));
+            int ilksatir = Math.Max(0, this.dataGridView3.Rows.GetFirstRow(DataGridViewElementStates.Displayed));
 
 
 
             // satirsor runs only when the first displayed row has changed since the last query,
             // which skips repeat queries for the same position.
-            if (mes != (eskisatir))
+            if (ilksatir != eskisatir)
             {
 
-                eskisatir = mes;
-                satirsor(mes);
+                eskisatir = ilksatir;
+                satirsor(ilksatir);
 
 
 
