@@ -144,12 +144,7 @@ namespace EVVOLIN
 
 
 
-                string texyt;
-
-
-                texyt = grup_index + ";" + grup_tarih_baslama + ";" + grup_tarih_bitis + ";" + grup_tanim_2 + ";" + grup_adres + ";" + grup_kont + ";" + grup_kontrol_index + ";" + grup_prim + ";" + grup_saat_ek + ";" + grup_kilitli_flag + ";" + grup_antipas;
-
-                sw.WriteLine(texyt);
+                sw.WriteLine(grup_index + ";" + grup_tarih_baslama + ";" + grup_tarih_bitis + ";" + grup_tanim_2 + ";" + grup_adres + ";" + grup_kont + ";" + grup_kontrol_index + ";" + grup_prim + ";" + grup_saat_ek + ";" + grup_kilitli_flag + ";" + grup_antipas);
 
 
 
@@ -389,12 +384,7 @@ namespace EVVOLIN
 
 
 
-                    string texyt;
-
-
-                    texyt = grup_index + ";" + grup_tarih_baslama + ";" + grup_tarih_bitis + ";" + grup_tanim_2 + ";" + grup_adres + ";" + grup_kont + ";" + grup_kontrol_index + ";" + grup_prim + ";" + grup_saat_ek + ";" + grup_kilitli_flag + ";" + grup_antipas;
-
-                    sw.WriteLine(texyt);
+                    sw.WriteLine(grup_index + ";" + grup_tarih_baslama + ";" + grup_tarih_bitis + ";" + grup_tanim_2 + ";" + grup_adres + ";" + grup_kont + ";" + grup_kontrol_index + ";" + grup_prim + ";" + grup_saat_ek + ";" + grup_kilitli_flag + ";" + grup_antipas);
 
 
 
