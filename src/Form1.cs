@@ -287,16 +287,13 @@ namespace EVVOLIN
 
             if (e.Button == MouseButtons.Right)
             {
-                int satir;
-
                 // CurrentRow is checked for null and for the new-row placeholder, since RemoveAt
                 // throws on the uncommitted new row.
                 if (MessageBox.Show("SEÇİLMİŞ SATIR SİLİNECEKTİR", "SATIR SİL", MessageBoxButtons.OKCancel) == DialogResult.OK
                     && dataGridView8.CurrentRow != null && !dataGridView8.CurrentRow.IsNewRow)
                 {
 
-                    satir = dataGridView8.CurrentRow.Index;
-                    dataGridView8.Rows.RemoveAt(satir);
+                    dataGridView8.Rows.RemoveAt(dataGridView8.CurrentRow.Index);
                 }
 
 
@@ -510,7 +507,7 @@ namespace EVVOLIN
                 // the user can retry.
                 if (bytes[0] == 49)
                 {
-                    toolStripStatusLabel1.Text = ("Kapasite sıfırlandı ...");
+                    toolStripStatusLabel1.Text = "Kapasite sıfırlandı ...";
                     // timer1 is started together with the status text; both outcomes set tools to
                     // 0.
                     timer1.Enabled = true; toolStripStatusLabel1.Visible = true;
@@ -522,7 +519,7 @@ namespace EVVOLIN
                 }
                 else
                 {
-                    toolStripStatusLabel1.Text = ("İşlem tamamlanamadı tekrar deneyiniz ...");
+                    toolStripStatusLabel1.Text = "İşlem tamamlanamadı tekrar deneyiniz ...";
                     timer1.Enabled = true; toolStripStatusLabel1.Visible = true;
                     tools = 0;
                 }
